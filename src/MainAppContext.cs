@@ -49,6 +49,7 @@ internal class MainAppContext : ApplicationContext
                 string msg = "No local database specified!";
                 log.Error( msg );
                 MessageBox.Show( msg, "RaldaVo Enhanced Sync", MessageBoxButtons.OK, MessageBoxIcon.Warning );
+                Application.Exit();
             }
             else
             {
