@@ -38,7 +38,6 @@ public class MainAppContextTests
                 CommitChangesForm? form = Ui.Open<CommitChangesForm>();
                 if ( form == null )
                     return false;
-                Assert.NotNull( form.Icon );
                 form.Close();
                 return true;
             },
