@@ -64,7 +64,7 @@ public class SqlProcessor : IDisposable
     /// </summary>
     public void DropDatabase( string dbName, bool closeConnections )
     {
-        string[]? db = LocalDbCatalog.Detach( db => db[0].Equals( dbName, StringComparison.OrdinalIgnoreCase ) );
+        string[]? db = LocalDbCatalog.Detach( LocalDbCatalog.Named( dbName ) );
         if ( db != null )
         {
             File.Delete( db[1] );
@@ -72,7 +72,7 @@ public class SqlProcessor : IDisposable
         }
     }
 
-    public void DetachDatabase( string dbName ) => LocalDbCatalog.Detach( db => db[0].Equals( dbName, StringComparison.OrdinalIgnoreCase ) );
+    public void DetachDatabase( string dbName ) => LocalDbCatalog.Detach( LocalDbCatalog.Named( dbName ) );
 
     /// <summary>
     /// Detaches the database whose data file this is and deletes its log file.
@@ -105,6 +105,11 @@ internal static class LocalDbCatalog
     }
 
     /// <summary>
+    /// Matches the database of this name; names, as SQL Server's, ignore case.
+    /// </summary>
+    public static Func<string[], bool> Named( string dbName ) => db => db[0].Equals( dbName, StringComparison.OrdinalIgnoreCase );
+
+    /// <summary>
     /// Takes the first database that matches off the list and returns its line, or null.
     /// </summary>
     public static string[]? Detach( Func<string[], bool> match )
@@ -122,7 +127,7 @@ internal static class LocalDbCatalog
     public static void AttachFile( string dataFilePath )
     {
         string[][] dbs = Read();
-        if ( dbs.Any( db => db[0].Equals( dataFilePath, StringComparison.OrdinalIgnoreCase ) ) )
+        if ( dbs.Any( Named( dataFilePath ) ) )
             return;
         string logFilePath = Path.Combine( Path.GetDirectoryName( dataFilePath ), Path.GetFileNameWithoutExtension( dataFilePath ) + "_log.ldf" );
         File.Create( logFilePath ).Dispose();
