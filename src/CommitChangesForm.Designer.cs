@@ -59,6 +59,7 @@ partial class CommitChangesForm
         // CommitChanges_Button
         //
         this.CommitChanges_Button.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+        this.CommitChanges_Button.DialogResult = System.Windows.Forms.DialogResult.OK;
         this.CommitChanges_Button.Location = new System.Drawing.Point(258, 285);
         this.CommitChanges_Button.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
         this.CommitChanges_Button.Name = "CommitChanges_Button";
@@ -70,6 +71,7 @@ partial class CommitChangesForm
         // Cancel_Button
         //
         this.Cancel_Button.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+        this.Cancel_Button.DialogResult = System.Windows.Forms.DialogResult.Cancel;
         this.Cancel_Button.Location = new System.Drawing.Point(168, 285);
         this.Cancel_Button.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
         this.Cancel_Button.Name = "Cancel_Button";
@@ -82,6 +84,7 @@ partial class CommitChangesForm
         //
         this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 20F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+        this.CancelButton = this.Cancel_Button;
         this.ClientSize = new System.Drawing.Size(458, 335);
         this.Controls.Add(this.Cancel_Button);
         this.Controls.Add(this.ChangeDescriptionLabel);

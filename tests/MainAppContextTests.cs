@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using System;
 using System.IO.Pipes;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -29,23 +30,34 @@ public class MainAppContextTests
     }
 
     [Fact]
-    public void MainWindowOpensCommitChanges()
+    public void MainWindowOpensCommitChangesWhichItsButtonsAndEscapeClose()
     {
+        CommitChangesForm? committed = null, canceled = null;
         Ui.Run( () => Application.Run( new MainAppContext( new string[0] ) ),
             () => Ui.Click( Ui.Open<MainForm>(), "Commit Changes..." ),
+            () => Ui.Click( committed = Ui.Open<CommitChangesForm>(), "Commit Changes" ),
+            () => Ui.Open<CommitChangesForm>() == null && Ui.Click( Ui.Open<MainForm>(), "Commit Changes..." ),
+            () => Ui.Click( canceled = Ui.Open<CommitChangesForm>(), "Cancel" ),
+            () => Ui.Open<CommitChangesForm>() == null && Ui.Click( Ui.Open<MainForm>(), "Commit Changes..." ),
             () =>
             {
-                CommitChangesForm? form = Ui.Open<CommitChangesForm>();
-                if ( form == null )
+                // Escape pressed in the description box, handed on as the message loop does
+                TextBox? description = Ui.Open<CommitChangesForm>()?.Controls.OfType<TextBox>().Single();
+                if ( description == null )
                     return false;
-                form.Close();
+                Message escape = Message.Create( description.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)Keys.Escape, IntPtr.Zero );
+                description.BeginInvoke( (Action)( () => description.PreProcessMessage( ref escape ) ) );
                 return true;
             },
             () =>
             {
+                if ( Ui.Open<CommitChangesForm>() != null )
+                    return false;
                 Ui.Open<MainForm>().Close();
                 return true;
             } );
+        Assert.Equal( DialogResult.OK, committed.DialogResult );
+        Assert.Equal( DialogResult.Cancel, canceled.DialogResult );
     }
 
     [Fact]
