@@ -97,7 +97,7 @@ public partial class ContractorOptionsForm : Form
                 dialog.DefaultExt = "mdf";
                 dialog.Title = "Create Contractor Database";
                 dialog.InitialDirectory = directory;
-                dialog.FileName = $"{activeFileName}_CONTRACTOR" + ".mdf";
+                dialog.FileName = $"{activeFileName}_CONTRACTOR.mdf";
 
                 // Cancelling is routed to the outer handler, which only logs. No status form is
                 // shown.
